@@ -24,21 +24,14 @@ public class HorseTests
         Assert.Contains("| flags: none |", Frame("0 1"));
     }
 
-    [Fact]
-    public void RightButtonTurnsForTheSpeedBandUntilTheNextUpdate()
+    [Theory]
+    [InlineData("right", "walkRight", "runningright")]
+    [InlineData("left", "walkLeft", "runningleft")]
+    public void TurnButtonTurnsForTheSpeedBandUntilTheNextUpdate(string button, string walkFlag, string runFlag)
     {
-        Assert.Contains("| flags: none |", Frame("0 0 right"));
-        Assert.Contains("| flags: walkRight |", Frame("5 0 right"));
-        Assert.Contains("| flags: runningright |", Frame("20 0 right"));
-        Assert.Contains("| flags: running |", Frame("20"));
-    }
-
-    [Fact]
-    public void LeftButtonTurnsForTheSpeedBandUntilTheNextUpdate()
-    {
-        Assert.Contains("| flags: none |", Frame("0 0 left"));
-        Assert.Contains("| flags: walkLeft |", Frame("5 0 left"));
-        Assert.Contains("| flags: runningleft |", Frame("20 0 left"));
+        Assert.Contains("| flags: none |", Frame("0 0 " + button));
+        Assert.Contains($"| flags: {walkFlag} |", Frame("5 0 " + button));
+        Assert.Contains($"| flags: {runFlag} |", Frame("20 0 " + button));
         Assert.Contains("| flags: running |", Frame("20"));
     }
 
